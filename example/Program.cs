@@ -1,6 +1,6 @@
 // Does the engine's part: puts the menu named by the first argument (Menu11, else Menu) on a
-// GameObject with blank placeholder art, starts it, then runs one frame for each click given as
-// x y in screen pixels, and one last frame with none.
+// GameObject with blank placeholder art, wakes and starts it, then runs one frame for each click
+// given as x y in screen pixels, and one last frame with none.
 using UnityEngine;
 
 public static class Program {
@@ -15,6 +15,7 @@ public static class Program {
 		menu.buttonClick = new AudioClip { name = "click" };
 		menu.mySkin = new GUISkin { customStyles = new[] { "music", "play", "more games", "quit" }
 			.Select(name => new GUIStyle { name = name }).ToArray() };
+		menu.Awake();
 		menu.Start();
 		for (int i = 1; ; i += 2) {
 			bool clicked = i + 1 < args.Length;

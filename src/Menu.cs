@@ -19,9 +19,9 @@ public class Menu : MonoBehaviour {
 	private Rect rectTryMe;
 	
 	
-	public Menu()
+	public virtual void Awake ()
 	{
-		// Screen size is read once, at construction, so every rect below stays scaled to that
+		// Screen size is read once, in Awake, so every rect below stays scaled to that
 		// size.
 		SW = Screen.width;
 		SH = Screen.height;
@@ -76,6 +76,7 @@ public class Menu : MonoBehaviour {
 		{
 			if(GUI.Button (new Rect(SW*0.7f,SH*0.65f,SW*0.15f,SH*0.15f),musicOffText,mySkin.customStyles[0]))
 			{	
+				GetComponent<AudioSource>().enabled=true;
 				GetComponent<AudioSource>().PlayOneShot(buttonClick, 2f);
 				PlayerPrefs.SetString("MusicOn","True");
 				PlayerPrefs.Save();

@@ -19,9 +19,9 @@ public class Menu11 : MonoBehaviour {
 	private Rect rectTryMe;
 	
 	
-	public Menu11()
+	public virtual void Awake ()
 	{
-		// Screen size is read once, at construction, so every rect below stays scaled to that
+		// Screen size is read once, in Awake, so every rect below stays scaled to that
 		// size.
 		SW = Screen.width;
 		SH = Screen.height;
@@ -75,6 +75,7 @@ public class Menu11 : MonoBehaviour {
 		{
 			if(GUI.Button (new Rect(SW*0.85f,SH*0.03f,SW*0.15f,SH*0.15f),musicOffText,mySkin.customStyles[0]))
 			{	
+				GetComponent<AudioSource>().enabled=true;
 				GetComponent<AudioSource>().PlayOneShot(buttonClick, 2f);
 				PlayerPrefs.SetString("MusicOn","True");
 				PlayerPrefs.Save();

@@ -3,6 +3,10 @@ using Xunit;
 
 // Each test runs the example's Main as a user does and reads what it prints and PlayerPrefs.
 public class MenuTests {
+	public MenuTests() {
+		PlayerPrefs.SetString("MusicOn", "True");
+	}
+
 	static string Run(params string[] args) {
 		StringWriter output = new StringWriter();
 		Console.SetOut(output);
@@ -20,7 +24,7 @@ public class MenuTests {
 		Assert.Contains("MusicOn=True", File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "PlayerPrefs.txt")));
 		Assert.Contains("Music on", output);
 		Assert.Equal(1f, Time.timeScale);
-		foreach (string drawn in new[] { "Texture background", "Texture title", "Button music on", "Button play", "Button more games", "Button quit" })
+		foreach (string drawn in new[] { "Texture background 0 0 1280 720", "Texture title", "Button music on", "Button play", "Button more games", "Button quit" })
 			Assert.Contains(drawn, output);
 		Assert.DoesNotMatch("Sound|Load|Open|Quit|Music off", output);
 

@@ -8,10 +8,15 @@ public class GameObject {
 	internal readonly List<Component> components = new List<Component>();
 
 	public T AddComponent<T>() where T : Component, new() {
-		T component = new T();
-		component.gameObject = this;
-		components.Add(component);
-		return component;
+		Screen.constructing = true;
+		try {
+			T component = new T();
+			component.gameObject = this;
+			components.Add(component);
+			return component;
+		} finally {
+			Screen.constructing = false;
+		}
 	}
 }
 
@@ -42,7 +47,7 @@ public class AudioSource : Component {
 	}
 
 	public void PlayOneShot(AudioClip clip, float volumeScale) {
-		Console.WriteLine("Sound " + clip.name + " x" + volumeScale);
+		Console.WriteLine(isEnabled == false ? "Can not play a disabled audio source" : "Sound " + clip.name + " x" + volumeScale);
 	}
 }
 
@@ -83,8 +88,15 @@ public static class GUI {
 	}
 }
 
+// Like the engine, the screen can't be read while a component is being constructed.
 public static class Screen {
-	public static readonly int width = 1280, height = 720;
+	internal static bool constructing;
+	public static int width => Size(1280);
+	public static int height => Size(720);
+
+	static int Size(int pixels) {
+		return constructing ? throw new InvalidOperationException("Screen is read in a constructor; read it in Awake or Start") : pixels;
+	}
 }
 
 public static class Time {
