@@ -39,7 +39,6 @@ public class MenuTests {
 	[InlineData("Menu", "990", "520")]
 	[InlineData("Menu11", "1180", "70")]
 	public void MusicButtonTogglesMusic(string menu, string x, string y) {
-		PlayerPrefs.SetString("MusicOn", "True");
 		string output = Run(menu, x, y);
 		Assert.Equal("False", PlayerPrefs.GetString("MusicOn"));
 		Assert.Contains("Music off", output);
